@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 namespace A400
 {
@@ -12,11 +13,12 @@ namespace A400
         /// Customer's number which customer gives us
         /// </summary>
         public string CustomerNumber;
+        private static int lastId = (int)(DateTime.UtcNow - new DateTime(2000, 1, 1)).TotalSeconds;
         /// <summary>
-        /// Millisecond is only 0 to 999, so two customers created in different seconds can share an
-        /// Id.
+        /// Each customer takes the next number. The count starts at the seconds since 2000, so a later
+        /// start of the program does not give out the Ids of an earlier one again.
         /// </summary>
-        public int Id = DateTime.Now.Millisecond;
+        public int Id = Interlocked.Increment(ref lastId);
         /// <summary>
         /// Minus one means no installation number has been assigned yet.
         /// </summary>

@@ -100,5 +100,17 @@ namespace A400.Properties {
                 this["DefiniceA400"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("localhost:4000")]
+        public string AdresaA400 {
+            get {
+                return ((string)(this["AdresaA400"]));
+            }
+            set {
+                this["AdresaA400"] = value;
+            }
+        }
     }
 }

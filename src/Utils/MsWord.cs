@@ -53,9 +53,8 @@ namespace A400.Utils
 			foreach (Range range in ranges)
 			{	
 				range.Find.Text = placeholderName;
-				// Replacement text is cut to 64 characters; a 100-character value keeps only its
-				// first 64.
-				range.Find.Replacement.Text = replaceFor.Substring(0, Math.Min(replaceFor.Length, 64));
+				// Replacement text is cut to 255 characters, the most that Word takes.
+				range.Find.Replacement.Text = replaceFor.Substring(0, Math.Min(replaceFor.Length, 255));
 				range.Find.Wrap = WdFindWrap.wdFindContinue;
 				range.Find.Execute(ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
 					ref missing, ref missing, ref missing, ref missing, ref replaceAll, ref missing, ref missing,
