@@ -105,20 +105,22 @@ namespace A400.Tests
             var device = Device(Sample);
             var window = new MainWindow();
             window.Receive();
-            Assert.Equal("READ", await device);
             Assert.Equal("Zemní plyn", Row(window, 910));
+            Assert.Equal("READ", await device);
         }
 
         [Fact]
         public async Task SendKeepsTheInstallationNumber()
         {
+            var window = new MainWindow();
             var device = Device("7\r\n");
-            var customer = new MainWindow().SendCustomer("Jan Novák", "123");
-            Assert.Equal("CUSTOMER|" + customer.Id + "|123|Jan Novák", await device);
+            var customer = window.SendCustomer("Jan Novák", "123");
             Assert.Equal(7, customer.InstallationNumber);
-            Device("chyba");
-            Assert.Equal(-1, new MainWindow().SendCustomer("Jan Novák", "123").InstallationNumber);
+            Assert.Equal("CUSTOMER|" + customer.Id + "|123|Jan Novák", await device);
+            var refusing = Device("chyba");
+            Assert.Equal(-1, window.SendCustomer("Jan Novák", "123").InstallationNumber);
             Assert.NotEqual(customer.Id, new Customer().Id);
+            await refusing;
         }
 
         [Fact]
