@@ -90,7 +90,7 @@ namespace Microsoft.Office.Interop.Word
             ref object Wrap, ref object Format, ref object ReplaceWith, ref object Replace, ref object MatchKashida,
             ref object MatchDiacritics, ref object MatchAlefHamza, ref object MatchControl)
         {
-            var at = Range.Text.IndexOf(Text);
+            var at = Range.Text.IndexOf(Text, System.StringComparison.Ordinal);
             if (at < 0)
             {
                 return false;
