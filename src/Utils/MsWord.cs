@@ -20,7 +20,8 @@ namespace A400.Utils
 				chart.Series[0].Points.AddY(Parse.ToDecimal(point, 0));
 			}
 
-			// The chart image passes through this temporary file because AddPicture takes a path.
+			// The chart image passes through this temporary file because AddPicture takes a path; the file
+			// is released and deleted once the picture is in the document.
 			var temp = Path.GetTempFileName();
 			chart.SaveImage(temp, ChartImageFormat.Png);
 			var image = Image.FromFile(temp);
@@ -43,6 +44,8 @@ namespace A400.Utils
 				    range.InlineShapes.AddPicture(temp, ref falseObj, ref trueObj, ref anchor);
 				}
 			}
+			image.Dispose();
+			File.Delete(temp);
             
 		}
 

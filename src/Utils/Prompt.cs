@@ -26,7 +26,10 @@ namespace A400.Utils
 			prompt.AcceptButton = confirmation;
 			// Closing the dialog without OK returns "", which looks the same as confirming an
 			// empty box.
-			return prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
+			var answer = prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
+			// A form shown modally is not disposed when it closes.
+			prompt.Dispose();
+			return answer;
 		}
 	}
 }

@@ -118,11 +118,13 @@ namespace Microsoft.Office.Interop.Word
         internal Range Range;
 
         /// <summary>
-        /// Puts the picture file's name where the range is.
+        /// The picture is saved with the document, so the caller may delete its file: the document keeps a
+        /// copy, named after the file with ".png" added, and puts the copy's name where the range is.
         /// </summary>
         public void AddPicture(string FileName, ref object LinkToFile, ref object SaveWithDocument, ref object Range)
         {
-            this.Range.Text = FileName;
+            File.Copy(FileName, FileName + ".png", true);
+            this.Range.Text = FileName + ".png";
         }
     }
 }

@@ -1,5 +1,6 @@
 namespace A400.Tests
 {
+    using System;
     using System.Drawing;
     using System.IO;
     using System.Linq;
@@ -9,6 +10,7 @@ namespace A400.Tests
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using A400.Properties;
+    using A400.Utils;
     using Xunit;
 
     public class MainWindowTests
@@ -112,9 +114,21 @@ namespace A400.Tests
         [Fact]
         public async Task SendKeepsTheInstallationNumber()
         {
+            Form prompt = null;
+            EventHandler answer = null;
+            answer = (sender, e) =>
+            {
+                Application.Idle -= answer;
+                prompt = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Zákazník");
+                prompt.Controls.OfType<TextBox>().Single().Text = "Jan Novák";
+                prompt.AcceptButton.PerformClick();
+            };
+            Application.Idle += answer;
+            var name = Prompt.ShowDialog("Jméno zákazníka:", "Zákazník");
+            Assert.True(prompt.IsDisposed);
             var window = new MainWindow();
             var device = Device("7\r\n");
-            var customer = window.SendCustomer("Jan Novák", "123");
+            var customer = window.SendCustomer(name, "123");
             Assert.Equal(7, customer.InstallationNumber);
             Assert.Equal("CUSTOMER|" + customer.Id + "|123|Jan Novák", await device);
             var refusing = Device("chyba");
@@ -145,6 +159,8 @@ namespace A400.Tests
             window.GenerateReport(template, report);
             var lines = File.ReadAllLines(report);
             Assert.Equal(new[] { "Datum: 01.12.2026", "Palivo: Zemní plyn", "Poznámka: " + note }, lines.Take(3));
+            // The report holds its own copy of the chart; the temporary file it was made from is gone.
+            Assert.False(File.Exists(Path.ChangeExtension(lines[3], null)));
             using (var picture = new Bitmap(lines[3]))
             {
                 Assert.Equal(600, picture.Width);
