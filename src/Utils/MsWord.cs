@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using Microsoft.Office.Interop.Word;
 
 namespace A400.Utils
@@ -21,10 +20,9 @@ namespace A400.Utils
 			}
 
 			// The chart image passes through this temporary file because AddPicture takes a path; the file
-			// is released and deleted once the picture is in the document.
+			// is deleted once the picture is in the document.
 			var temp = Path.GetTempFileName();
 			chart.SaveImage(temp, ChartImageFormat.Png);
-			var image = Image.FromFile(temp);
 
 			object missing = Type.Missing;
 			var anchor = missing;
@@ -44,7 +42,6 @@ namespace A400.Utils
 				    range.InlineShapes.AddPicture(temp, ref falseObj, ref trueObj, ref anchor);
 				}
 			}
-			image.Dispose();
 			File.Delete(temp);
             
 		}
